@@ -120,7 +120,7 @@ namespace sylator.com
                 break;
             }
 
-            var WDCID = serial.ToString();
+            var WDCID = serial;
 
             // serial number come in inversion format so make it an even length
             if (WDCID.Length % 2 != 0)
@@ -146,7 +146,7 @@ namespace sylator.com
 
             int SLen = WDCID.Count();
             // just use 1-SLen characters to make our ID
-            for (int i = 1, loopTo = SLen; i <= loopTo; i++)
+            for (int i = 1; i <= SLen; i++)
             {
                 // Strings.GetChar is 1-based, so i runs from 1 to SLen. A '-' is skipped entirely.
                 // Any other character outside 0-9 and a-z still shifts id by ten but adds nothing.
@@ -233,7 +233,7 @@ namespace sylator.com
             }
             // Keeps only the last eight decimal digits of the code. A double is used because a
             // long serial grows past the int range after a few characters.
-            id %= (double)1.0E8f;
+            id %= 1.0E8;
 
             // GET current time
             string TimeNow = DateAndTime.Now.Date.ToString("yyyyMMdd");
