@@ -267,13 +267,13 @@ namespace sylator.com
             string m4 = result2.ToString().Substring(6, 2);
             // Interleaves 2-character chunks of each number into 16 characters. For example,
             // resultint 12345678 with result2 87654321 gives "1287346556437821".
-            var lang = b1 + m1 + b2 + m2 + b3 + m3 + b4 + m4;
+            var code = b1 + m1 + b2 + m2 + b3 + m3 + b4 + m4;
 
             // confirm MSN
-            string usl = "http://activation.example/very.php?PRO=" + lang;
+            string url = "http://activation.example/very.php?PRO=" + code;
             // On .NET Framework, Process.Start shell-executes a URL, so it opens in the default
             // browser.
-            Process.Start(usl);
+            Process.Start(url);
 
             // Closing in Load ends the form before it is ever shown, and the program finishes
             // after the browser is launched.
